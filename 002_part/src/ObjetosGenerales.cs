@@ -1,0 +1,56 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+using UnityEngine.Rendering;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+/// <summary>
+/// Global item counts kept in statics; this component also writes the count label of the slot it
+/// sits on, based on the slot's sprite.
+/// </summary>
+[System.Serializable]
+public class ObjetosGenerales : MonoBehaviour
+{
+    [System.NonSerialized]
+    public static int CantidadMadera;
+    [System.NonSerialized]
+    public static int CantidadIron;
+    [System.NonSerialized]
+    public static int CantidadTablon;
+    [System.NonSerialized]
+    public static int CantidadPalos;
+
+    public ObjetosGenerales()
+    {
+    }
+
+    static ObjetosGenerales()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        if (GetComponent<Image>().sprite == SpritesGenerales.Madera)
+            GetComponent<Cuadro>().MiTexto.text = (string)string.Empty + CantidadMadera;
+        // Empty slots and the spear show no number; the spear is not tracked as a count.
+        if (GetComponent<Image>().sprite == SpritesGenerales.Null)
+            GetComponent<Cuadro>().MiTexto.text = string.Empty;
+        if (GetComponent<Image>().sprite == SpritesGenerales.Iron)
+            GetComponent<Cuadro>().MiTexto.text = (string)string.Empty + CantidadIron;
+        if (GetComponent<Image>().sprite == SpritesGenerales.Lanza)
+            GetComponent<Cuadro>().MiTexto.text = string.Empty;
+        if (GetComponent<Image>().sprite == SpritesGenerales.Tablon)
+            GetComponent<Cuadro>().MiTexto.text = (string)string.Empty + CantidadTablon;
+        if (GetComponent<Image>().sprite == SpritesGenerales.Palo)
+            GetComponent<Cuadro>().MiTexto.text = (string)string.Empty + CantidadPalos;
+    }
+
+    public virtual void Main()
+    {
+    }
+}
