@@ -105,10 +105,12 @@ public class PicoMaderaSelect : MonoBehaviour
 		{
 			if (Mira.collider.tag == "Arbol" && Player.CamaraOrvital == 0)
 			{
+				Mira.transform.gameObject.GetComponent<Madera>().Muerto = true;
 			}
 
 			if (Mira.collider.tag == "Iron" && Player.CamaraOrvital == 0)
 			{
+				Mira.transform.gameObject.GetComponent<Iron>().Muerto = true;
 			}
 		}
 	}
