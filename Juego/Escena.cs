@@ -205,16 +205,18 @@ public static class Escena
     static GameObject Lanzable(string nombre, string tag)
     {
         GameObject g = Objeto(nombre, tag: tag);
+        g.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
         g.AddComponent<LanzarObjeto>();
         g.AddComponent<Rigidbody>();
-        Caja(g, 0.3f, 0.3f, 0.3f);
+        Caja(g, 1, 1, 1);
         return Motor.Prefab(g);
     }
 
     static GameObject ParaCraftear(string nombre)
     {
         GameObject g = Objeto(nombre);
-        Caja(g, 0.15f, 0.15f, 0.15f);
+        g.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
+        Caja(g, 1, 1, 1);
         return Motor.Prefab(g);
     }
 

@@ -38,20 +38,23 @@ public static class Program
     {
         string[] partes = linea.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
         if (!float.TryParse(partes[0], NumberStyles.Float, CultureInfo.InvariantCulture, out float segundos) || segundos < 0) return false;
-        List<string> clics = new List<string>();
+        List<string> clics = new List<string>(), botones = new List<string>();
+        List<KeyCode> teclas = new List<KeyCode>();
+        List<int> raton = new List<int>();
         Dictionary<string, float> ejes = new Dictionary<string, float>();
-        List<string> botones = new List<string>();
         foreach (string p in partes.Skip(1))
         {
             string[] eje = p.Split('=');
             if (p.StartsWith("clic:")) clics.Add(p.Substring(5));
             else if (eje.Length == 2 && float.TryParse(eje[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float valor)) ejes[eje[0].Replace('_', ' ')] = valor;
             else if (eje.Length > 1) return false;
-            else if (p == "Mouse0" || p == "Mouse1") Input.BotonesRatonPulsados.Add(p[5] - '0');
-            else if (p == "E" || p == "F" || p == "Q") Input.TeclasPulsadas.Add(Enum.Parse<KeyCode>(p));
+            else if (p == "Mouse0" || p == "Mouse1") raton.Add(p[5] - '0');
+            else if (p == "E" || p == "F" || p == "Q") teclas.Add(Enum.Parse<KeyCode>(p));
             else botones.Add(p);
         }
         foreach (KeyValuePair<string, float> eje in ejes) Input.Ejes[eje.Key] = eje.Value;
+        Input.TeclasPulsadas.UnionWith(teclas);
+        Input.BotonesRatonPulsados.UnionWith(raton);
         Input.BotonesPulsados.UnionWith(botones);
         Input.BotonesMantenidos.UnionWith(botones);
         foreach (string nombre in clics)
