@@ -17,26 +17,24 @@ namespace UnityEngine
         public float speed = 1;
     }
 
-    public class Animation : Behaviour
+    public class Animation : Component
     {
         readonly Dictionary<string, AnimationState> estados = new Dictionary<string, AnimationState>();
-        readonly HashSet<string> sonando = new HashSet<string>();
 
-        // Host side: the clip last played.
+        // Host side: the clip last played, until it is stopped.
         public string UltimaReproducida { get; private set; }
 
         public AnimationState this[string name] => estados.TryGetValue(name, out AnimationState e) ? e : estados[name] = new AnimationState();
 
-        public void Play(string animation)
-        {
-            sonando.Add(animation);
-            UltimaReproducida = animation;
-        }
+        public void Play(string animation) => UltimaReproducida = animation;
 
-        public void Stop(string name) => sonando.Remove(name);
+        public void Stop(string name)
+        {
+            if (UltimaReproducida == name) UltimaReproducida = null;
+        }
     }
 
-    public class Animator : Behaviour
+    public class Animator : Component
     {
         // Host side: the state last played.
         public string UltimoEstado { get; private set; }

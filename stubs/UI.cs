@@ -17,18 +17,18 @@ namespace UnityEngine
 
 namespace UnityEngine.UI
 {
-    public class Image : Behaviour
+    public class Image : Component
     {
         public Sprite sprite;
         public float fillAmount = 1;
     }
 
-    public class Text : Behaviour
+    public class Text : Component
     {
         public string text = "";
     }
 
-    public class Button : Behaviour
+    public class Button : Component
     {
         public bool interactable = true;
         public UnityEvent onClick = new UnityEvent();

@@ -91,7 +91,7 @@ public class PruebasHerramientas
     }
 
     [Fact]
-    public void LaLanzaVuelaSeClavaDondeDaYSeRecoge()
+    public void LaLanzaVuelaSinPararseEnElJugadorNiEnLosTriggersSeClavaYSeRecoge()
     {
         Partida partida = new Partida();
         partida.Jugar("0 clic:BarraAccion_2", "1 VerticalRotate=-5", "0 Mouse0", "1");
@@ -101,13 +101,8 @@ public class PruebasHerramientas
         Assert.Equal("Null", partida.Casilla(-3));
         partida.Jugar("0 F", "0.1");
         Assert.Equal("Lanza", partida.Casilla(-3));
-    }
-
-    [Fact]
-    public void LaLanzaNoSeParaEnElJugadorNiEnLosTriggers()
-    {
-        Partida partida = new Partida();
-        partida.Jugar("0 clic:BarraAccion_2", "1 HorizontalRotate=22.5 VerticalRotate=-5", "0 Mouse0", "1");
+        // Thrown over the chest it passes the trigger above it and sticks on the chest's far side.
+        partida.Jugar("1 HorizontalRotate=22.5", "0 Mouse0", "1");
         Assert.InRange(Partida.Clones("LanzarLanza").Single().transform.position.x, 1.5f, 2.1f);
     }
 }
