@@ -86,7 +86,7 @@ public static class Program
         Transform camara = GameObject.Find("Camara").transform;
         Vector3 mirada = camara.forward;
         salida.WriteLine(string.Format(CultureInfo.InvariantCulture, "player {0} yaw {1:0} pitch {2:0}", camara.parent.position,
-            MathF.Atan2(mirada.x, mirada.z) * 180 / MathF.PI, MathF.Asin(-mirada.y) * 180 / MathF.PI)
+            MathF.Round(MathF.Atan2(mirada.x, mirada.z) * 180 / MathF.PI) + 0f, MathF.Round(MathF.Asin(-mirada.y) * 180 / MathF.PI) + 0f)
             + string.Concat(GameObject.FindGameObjectsWithTag("Dino").Select(g => " | " + g.name + " " + g.transform.position)));
         salida.WriteLine("aim: " + (Physics.Raycast(camara.position, camara.forward, out RaycastHit mira, 4) ? mira.collider.name : "-"));
         List<GameObject> activos = Motor.Mundo.Where(g => g.activeInHierarchy).ToList();
