@@ -88,7 +88,7 @@ public static class Program
         salida.WriteLine(string.Format(CultureInfo.InvariantCulture, "player {0} yaw {1:0} pitch {2:0}", camara.parent.position,
             MathF.Round(MathF.Atan2(mirada.x, mirada.z) * 180 / MathF.PI) + 0f, MathF.Round(MathF.Asin(-mirada.y) * 180 / MathF.PI) + 0f)
             + string.Concat(GameObject.FindGameObjectsWithTag("Dino").Select(g => " | " + g.name + " " + g.transform.position)));
-        salida.WriteLine("aim: " + (Physics.Raycast(camara.position, camara.forward, out RaycastHit mira, 4) ? mira.collider.name : "-"));
+        salida.WriteLine("aim: " + (Physics.Raycast(camara.position, mirada, out RaycastHit mira, 4) ? mira.collider.name : "-"));
         List<GameObject> activos = Motor.Mundo.Where(g => g.activeInHierarchy).ToList();
         salida.WriteLine("clones: " + string.Join(" | ", activos.Where(g => g.name.EndsWith("(Clone)"))
             .Select(g => g.name + " " + g.transform.position + " scale " + g.transform.localScale.x.ToString("0.00", CultureInfo.InvariantCulture))));
@@ -100,7 +100,8 @@ public static class Program
 
     static string Texto(string nombre) => GameObject.Find(nombre).GetComponent<Text>().text;
 
-    static string Casilla(string nombre)
+    // A slot or a HUD cell as the screen shows it: sprite and count.
+    public static string Casilla(string nombre)
     {
         GameObject g = GameObject.Find(nombre);
         return (g.GetComponent<Image>().sprite?.name + " " + g.GetComponent<Text>().text).Trim();

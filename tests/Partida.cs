@@ -72,11 +72,7 @@ public class Partida
 
     public void Dar(int casilla, Sprite sprite) => Objeto("Cuadro_" + casilla).GetComponent<Image>().sprite = sprite;
 
-    public string Casilla(int casilla)
-    {
-        GameObject g = Objeto("Cuadro_" + casilla);
-        return (g.GetComponent<Image>().sprite.name + " " + g.GetComponent<Text>().text).Trim();
-    }
+    public string Casilla(int casilla) => Program.Casilla("Cuadro_" + casilla);
 
     static float Grados(float radianes) => radianes * 180 / MathF.PI;
 }
