@@ -89,7 +89,7 @@ public static class Program
             MathF.Round(MathF.Atan2(mirada.x, mirada.z) * 180 / MathF.PI) + 0f, MathF.Round(MathF.Asin(-mirada.y) * 180 / MathF.PI) + 0f)
             + string.Concat(GameObject.FindGameObjectsWithTag("Dino").Select(g => " | " + g.name + " " + g.transform.position)));
         salida.WriteLine("aim: " + (Physics.Raycast(camara.position, mirada, out RaycastHit mira, 4) ? mira.collider.name : "-"));
-        List<GameObject> activos = Motor.Mundo.Where(g => g.activeInHierarchy).ToList();
+        List<GameObject> activos = Motor.Activos().ToList();
         salida.WriteLine("clones: " + string.Join(" | ", activos.Where(g => g.name.EndsWith("(Clone)"))
             .Select(g => g.name + " " + g.transform.position + " scale " + g.transform.localScale.x.ToString("0.00", CultureInfo.InvariantCulture))));
         salida.WriteLine("shown: " + string.Join(" ", activos.Where(g => g.GetComponent<Renderer>()?.enabled == true).Select(g => g.name)));

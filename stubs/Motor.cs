@@ -60,7 +60,8 @@ namespace UnityEngine
             porDestruir.Clear();
         }
 
-        internal static IEnumerable<GameObject> Activos() => Mundo.Where(g => g.activeInHierarchy);
+        // The objects active in the scene, in creation order.
+        public static IEnumerable<GameObject> Activos() => Mundo.Where(g => g.activeInHierarchy);
 
         internal static GameObject Instanciar(GameObject original, Vector3 posicion, Quaternion rotacion)
         {
