@@ -37,12 +37,12 @@ public class ObjetosGenerales : MonoBehaviour
     {
         if (GetComponent<Image>().sprite == SpritesGenerales.Madera)
             GetComponent<Cuadro>().MiTexto.text = (string)string.Empty + CantidadMadera;
-        // Empty slots and the spear show no number; the spear is not tracked as a count.
+        // Empty slots, the tools and the bowl show no number; they are not tracked as counts.
         if (GetComponent<Image>().sprite == SpritesGenerales.Null)
             GetComponent<Cuadro>().MiTexto.text = string.Empty;
         if (GetComponent<Image>().sprite == SpritesGenerales.Iron)
             GetComponent<Cuadro>().MiTexto.text = (string)string.Empty + CantidadIron;
-        if (GetComponent<Image>().sprite == SpritesGenerales.Lanza)
+        if (GetComponent<Image>().sprite == SpritesGenerales.Lanza || GetComponent<Image>().sprite == SpritesGenerales.Hacha || GetComponent<Image>().sprite == SpritesGenerales.PicoMadera || GetComponent<Image>().sprite == SpritesGenerales.Cuenco)
             GetComponent<Cuadro>().MiTexto.text = string.Empty;
         if (GetComponent<Image>().sprite == SpritesGenerales.Tablon)
             GetComponent<Cuadro>().MiTexto.text = (string)string.Empty + CantidadTablon;
