@@ -37,6 +37,7 @@ public class PruebasInventario
         string pantalla = partida.Jugar("2", "0 E", "0 clic:Cuadro_-4", "0 clic:Cuadro_5", "0");
         Assert.Contains("hotbar: Null | Lanza", pantalla);
         Assert.Contains("| 5 Hacha |", pantalla);
+        Assert.Same(Partida.Objeto("Cuadro_-4").GetComponent<Image>(), CuadrosGenerales.ObjetoNull);
         pantalla = partida.Jugar("0.3", "0 clic:Cuadro_5", "0 clic:Cuadro_-3", "0");
         Assert.Contains("| -3 Hacha |", pantalla);
         Assert.Contains("| 5 Lanza |", pantalla);
@@ -55,6 +56,7 @@ public class PruebasInventario
         partida.Dar(0, SpritesGenerales.Tablon);
         partida.Dar(1, SpritesGenerales.Palo);
         Assert.Contains("slots: -4 Hacha | -3 Lanza | -2 Madera 3 | -1 Iron 4 | 0 Tablon 5 | 1 Palo 6 | 2 Null |", partida.Jugar("2", "0 E"));
+        Assert.Contains("slots: -4 Madera 3 | -3 Lanza | -2 Hacha | -1 Iron 4", partida.Jugar("0 clic:Cuadro_-4", "0 clic:Cuadro_-2", "0"));
     }
 
     [Fact]

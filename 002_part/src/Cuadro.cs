@@ -91,8 +91,8 @@ public class Cuadro : MonoBehaviour
             IntercanviarObjetos.ObjetoFinal = null;
             IntercanviarObjetos.CuadroFinal = SpriteNull;
             Tiempo = 0;
-            // The empty-slot search starts over from slot 1 after each swap.
-            CuadrosGenerales.CuadroNull = 1;
+            // The empty-slot search starts over from the first hotbar slot after each swap.
+            CuadrosGenerales.CuadroNull = -4;
         }
         // This runs after the swap block, but Tiempo has just been reset to 0, so the same click
         // cannot start a new pickup.
