@@ -25,7 +25,7 @@ public class BarraAccion : MonoBehaviour
     {
         // Defaults to slot 1. Values outside 1 to 5 match no branch and leave the display
         // unchanged.
-        NumeroBarraAccion = (int)1;
+        NumeroBarraAccion = 1;
     }
 
     public virtual void Start()
@@ -40,32 +40,32 @@ public class BarraAccion : MonoBehaviour
         if (NumeroBarraAccion == 1)
         {
             GetComponent<Image>().sprite =
-                BarraAccion_1.GetComponent<Image>().sprite as Sprite;
-            MiTexto.text = BarraAccion_1.GetComponent<Cuadro>().MiTexto.text as string;
+                BarraAccion_1.GetComponent<Image>().sprite;
+            MiTexto.text = BarraAccion_1.GetComponent<Cuadro>().MiTexto.text;
         }
         if (NumeroBarraAccion == 2)
         {
             GetComponent<Image>().sprite =
-                BarraAccion_2.GetComponent<Image>().sprite as Sprite;
-            MiTexto.text = BarraAccion_2.GetComponent<Cuadro>().MiTexto.text as string;
+                BarraAccion_2.GetComponent<Image>().sprite;
+            MiTexto.text = BarraAccion_2.GetComponent<Cuadro>().MiTexto.text;
         }
         if (NumeroBarraAccion == 3)
         {
             GetComponent<Image>().sprite =
-                BarraAccion_3.GetComponent<Image>().sprite as Sprite;
-            MiTexto.text = BarraAccion_3.GetComponent<Cuadro>().MiTexto.text as string;
+                BarraAccion_3.GetComponent<Image>().sprite;
+            MiTexto.text = BarraAccion_3.GetComponent<Cuadro>().MiTexto.text;
         }
         if (NumeroBarraAccion == 4)
         {
             GetComponent<Image>().sprite =
-                BarraAccion_4.GetComponent<Image>().sprite as Sprite;
-            MiTexto.text = BarraAccion_4.GetComponent<Cuadro>().MiTexto.text as string;
+                BarraAccion_4.GetComponent<Image>().sprite;
+            MiTexto.text = BarraAccion_4.GetComponent<Cuadro>().MiTexto.text;
         }
         if (NumeroBarraAccion == 5)
         {
             GetComponent<Image>().sprite =
-                BarraAccion_5.GetComponent<Image>().sprite as Sprite;
-            MiTexto.text = BarraAccion_5.GetComponent<Cuadro>().MiTexto.text as string;
+                BarraAccion_5.GetComponent<Image>().sprite;
+            MiTexto.text = BarraAccion_5.GetComponent<Cuadro>().MiTexto.text;
         }
     }
 

@@ -18,7 +18,7 @@ public class Iron : MonoBehaviour
 
     public Iron()
     {
-        Speed = (float)4f;
+        Speed = 4f;
     }
 
     public virtual void Start()
@@ -37,15 +37,15 @@ public class Iron : MonoBehaviour
         if (Muerto)
         {
             this.transform.localScale = new Vector3(
-                (float)0.1f,
-                (float)0.1f,
-                (float)0.1f
+                0.1f,
+                0.1f,
+                0.1f
             );
             // Kinematic plus trigger lets Translate move it through the world with no physics or
             // blocking.
             GetComponent<Rigidbody>().isKinematic = true;
             GetComponent<Collider>().isTrigger = true;
-            GameObject player = GameObject.FindWithTag("Player") as GameObject;
+            GameObject player = GameObject.FindWithTag("Player");
             transform.LookAt(player.transform.position);
             float distance = Vector3.Distance(
                 gameObject.transform.position,

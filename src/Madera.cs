@@ -17,7 +17,7 @@ public class Madera : MonoBehaviour
 
     public Madera()
     {
-        Speed = (float)4f;
+        Speed = 4f;
     }
 
     public virtual void Start()
@@ -36,13 +36,13 @@ public class Madera : MonoBehaviour
         if (Muerto)
         {
             this.transform.localScale = new Vector3(
-                (float)0.1f,
-                (float)0.1f,
-                (float)0.1f
+                0.1f,
+                0.1f,
+                0.1f
             );
             GetComponent<Rigidbody>().isKinematic = true;
             GetComponent<Collider>().isTrigger = true;
-            GameObject player = GameObject.FindWithTag("Player") as GameObject;
+            GameObject player = GameObject.FindWithTag("Player");
             transform.LookAt(player.transform.position);
             float distance = Vector3.Distance(
                 gameObject.transform.position,

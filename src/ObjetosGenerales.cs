@@ -36,18 +36,18 @@ public class ObjetosGenerales : MonoBehaviour
     public virtual void Update()
     {
         if (GetComponent<Image>().sprite == SpritesGenerales.Madera)
-            GetComponent<Cuadro>().MiTexto.text = (string)string.Empty + CantidadMadera;
+            GetComponent<Cuadro>().MiTexto.text = string.Empty + CantidadMadera;
         // Empty slots, the tools and the bowl show no number; they are not tracked as counts.
         if (GetComponent<Image>().sprite == SpritesGenerales.Null)
             GetComponent<Cuadro>().MiTexto.text = string.Empty;
         if (GetComponent<Image>().sprite == SpritesGenerales.Iron)
-            GetComponent<Cuadro>().MiTexto.text = (string)string.Empty + CantidadIron;
+            GetComponent<Cuadro>().MiTexto.text = string.Empty + CantidadIron;
         if (GetComponent<Image>().sprite == SpritesGenerales.Lanza || GetComponent<Image>().sprite == SpritesGenerales.Hacha || GetComponent<Image>().sprite == SpritesGenerales.PicoMadera || GetComponent<Image>().sprite == SpritesGenerales.Cuenco)
             GetComponent<Cuadro>().MiTexto.text = string.Empty;
         if (GetComponent<Image>().sprite == SpritesGenerales.Tablon)
-            GetComponent<Cuadro>().MiTexto.text = (string)string.Empty + CantidadTablon;
+            GetComponent<Cuadro>().MiTexto.text = string.Empty + CantidadTablon;
         if (GetComponent<Image>().sprite == SpritesGenerales.Palo)
-            GetComponent<Cuadro>().MiTexto.text = (string)string.Empty + CantidadPalos;
+            GetComponent<Cuadro>().MiTexto.text = string.Empty + CantidadPalos;
     }
 
     public virtual void Main()

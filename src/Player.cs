@@ -32,7 +32,7 @@ public class Player : MonoBehaviour
     {
         CamaraOrvital = 0;
         Inventario = 1;
-        PlayerPrefs.SetInt( "HP" , ((int)(Health)) );
+        PlayerPrefs.SetInt( "HP" , (int)Health );
     }
 
     public virtual void Update ()
@@ -55,7 +55,7 @@ public class Player : MonoBehaviour
             if (Distancia < DistanciaMin)
             {
                 // Truncating to int means any distance under 3.0 counts, such as 2.9 → 2.
-                DistanciaMin = ((int)(Distancia));
+                DistanciaMin = (int)Distancia;
             }
         }
         if (DistanciaMin < 3)
@@ -65,6 +65,6 @@ public class Player : MonoBehaviour
         }
         // Clamped after damage, so health never drops below 0 or goes above 100.
         Health = Mathf.Clamp( Health , 0 , 100 );
-        PlayerPrefs.SetInt( "HP" , ((int)(Health)) );
+        PlayerPrefs.SetInt( "HP" , (int)Health );
     }
 }

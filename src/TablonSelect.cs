@@ -40,7 +40,7 @@ public class TablonSelect : MonoBehaviour
         }
         else
             Objeto.SetActive(false);
-        GameObject player = GameObject.FindWithTag("Player") as GameObject;
+        GameObject player = GameObject.FindWithTag("Player");
         float x = player.transform.position.x;
         // Drops appear one unit above the player's position so they do not spawn inside the
         // player's collider.
@@ -85,7 +85,7 @@ public class TablonSelect : MonoBehaviour
                     Cam.transform.position,
                     Cam.transform.forward,
                     out mirar,
-                    (float)4f
+                    4f
                 )
             )
             && (ObjetoSeleccionado.CuadroSeleccionado.GetComponent<Image>().sprite == MiSprite)

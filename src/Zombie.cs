@@ -19,8 +19,8 @@ public class Zombie : MonoBehaviour
 
     public Zombie()
     {
-        Speed = (int)4;
-        Moviendome = (int)1;
+        Speed = 4;
+        Moviendome = 1;
     }
 
     public virtual void Start()
@@ -29,12 +29,12 @@ public class Zombie : MonoBehaviour
 
     public virtual void Update()
     {
-        GameObject player = GameObject.FindWithTag("Player") as GameObject;
+        GameObject player = GameObject.FindWithTag("Player");
         float distance = Vector3.Distance(gameObject.transform.position, player.transform.position);
         if ((distance <= 20f) && (distance > 2f))
         {
-            Moviendome = (int)0;
-            Speed = (int)4;
+            Moviendome = 0;
+            Speed = 4;
             Cabeza.transform.LookAt(player.transform.position);
             Quaternion rotacion = transform.rotation;
             // Copies only the raw quaternion y component from the head, so the body turns roughly
@@ -45,8 +45,8 @@ public class Zombie : MonoBehaviour
         }
         if (distance <= 2f)
         {
-            Speed = (int)0;
-            Moviendome = (int)1;
+            Speed = 0;
+            Moviendome = 1;
         }
     }
 
@@ -59,11 +59,11 @@ public class Zombie : MonoBehaviour
             // push.
             GetComponent<Rigidbody>().velocity = new Vector3(
                 GetComponent<Rigidbody>().velocity.x,
-                (int)6,
+                6,
                 GetComponent<Rigidbody>().velocity.z
             );
             GetComponent<Rigidbody>().AddForce(transform.forward * 100);
-            Moviendome = (int)1;
+            Moviendome = 1;
         }
     }
 
@@ -73,7 +73,7 @@ public class Zombie : MonoBehaviour
             (!Otro.gameObject.GetComponent<Collider>().isTrigger)
             && (Moviendome == 1)
         )
-            Moviendome = (int)0;
+            Moviendome = 0;
     }
 
     public virtual void Main()
