@@ -25,33 +25,32 @@ public class CuadroCraftScript : MonoBehaviour
 
     public virtual void Update ()
     {
-        RaycastHit Rh_0 = default(RaycastHit);
-        Vector3 V3_0 = new Vector3( this.transform.position.x , this.transform.position.y , this.transform.position.z );
+        RaycastHit Mira = default(RaycastHit);
         // The ray only reaches 4 units. If nothing is hit, the previous contents stay as they
         // were.
-        if ( Physics.Raycast( V3_0 , this.transform.up , out Rh_0 , 4 ) )
+        if ( Physics.Raycast( this.transform.position , this.transform.up , out Mira , 4 ) )
         {
-            if ( Rh_0.collider.name == "MaderaCraft(Clone)" )
+            if ( Mira.collider.name == "MaderaCraft(Clone)" )
             {
-                this.MiGameObject = Rh_0.collider.gameObject;
+                this.MiGameObject = Mira.collider.gameObject;
                 this.MiObjeto = "Madera";
             }
             // Hitting "Controlador" clears the cell. Any other unlisted name leaves the last value
             // in place.
-            if ( Rh_0.collider.name == "Controlador" )
+            if ( Mira.collider.name == "Controlador" )
             {
                 this.MiObjeto = "Null";
                 this.MiGameObject = null;
             }
-            if ( Rh_0.collider.name == "TablonCraft(Clone)" )
+            if ( Mira.collider.name == "TablonCraft(Clone)" )
             {
                 this.MiObjeto = "Tablon";
-                this.MiGameObject = Rh_0.collider.gameObject;
+                this.MiGameObject = Mira.collider.gameObject;
             }
-            if ( Rh_0.collider.name == "PaloCraft(Clone)" )
+            if ( Mira.collider.name == "PaloCraft(Clone)" )
             {
                 this.MiObjeto = "Palo";
-                this.MiGameObject = Rh_0.collider.gameObject;
+                this.MiGameObject = Mira.collider.gameObject;
             }
         }
     }

@@ -107,11 +107,10 @@ public class LanzaSelect : MonoBehaviour
 	/// </summary>
 	public virtual void Lanza()
 	{
-		GameObject Player = GameObject.FindWithTag("Player");
-		Vector3 MIIPos = new Vector3(this.Cam.transform.position.x, this.Cam.transform.position.y - 0.01f, this.Cam.transform.position.z);
+		Vector3 MiPosicion = new Vector3(this.Cam.transform.position.x, this.Cam.transform.position.y - 0.01f, this.Cam.transform.position.z);
 		if (ObjetoSeleccionado.CuadroSeleccionado.GetComponent<Image>().sprite == this.MiSprite)
 		{
-			Instantiate(this.LanzaVoladora, MIIPos, this.Cam.transform.rotation);
+			Instantiate(this.LanzaVoladora, MiPosicion, this.Cam.transform.rotation);
 			ObjetoSeleccionado.CuadroSeleccionado.GetComponent<Image>().sprite = SpritesGenerales.Null;
 			CuadrosGenerales.CuadroNull = -4;
 		}

@@ -65,8 +65,8 @@ public class MaderaSelect : MonoBehaviour
 			if (Mira.collider.tag == "Craft" && Player.CamaraOrvital == 0 && Input.GetMouseButtonDown(1))
 			{
 				// The crafting copy is placed 0.1 above the hit table object, using its rotation.
-				Vector3 posiu = new Vector3(Mira.collider.gameObject.transform.position.x, Mira.collider.gameObject.transform.position.y + 0.1f, Mira.collider.gameObject.transform.position.z);
-				Instantiate(this.MiPrefabParaCraftear, posiu, Mira.collider.gameObject.transform.rotation);
+				Vector3 PosicionCraft = new Vector3(Mira.collider.gameObject.transform.position.x, Mira.collider.gameObject.transform.position.y + 0.1f, Mira.collider.gameObject.transform.position.z);
+				Instantiate(this.MiPrefabParaCraftear, PosicionCraft, Mira.collider.gameObject.transform.rotation);
 				ObjetosGenerales.CantidadMadera--;
 				CuadrosGenerales.CuadroNull = -4;
 				if (ObjetosGenerales.CantidadMadera == 1)

@@ -26,10 +26,9 @@ public class MesaDeCraft : MonoBehaviour
 
     public virtual void Update ()
     {
-        bool A = true;
         // Reset is a one-shot flag. It is cleared at the end, so the cells are destroyed and
         // emptied in a single frame only.
-        if (Reset == A)
+        if (Reset)
         {
             CuadroCraftScript S1 = Cuadro_1.GetComponent<CuadroCraftScript>();
             // Each cell's item object is destroyed before its label goes back to "Null".

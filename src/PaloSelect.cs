@@ -58,8 +58,8 @@ public class PaloSelect : MonoBehaviour
 			{
 				// The stick for crafting is placed 0.1 above the table, and one stick is taken
 				// from the stack.
-				Vector3 posiu = new Vector3(Mira.collider.gameObject.transform.position.x, Mira.collider.gameObject.transform.position.y + 0.1f, Mira.collider.gameObject.transform.position.z);
-				Instantiate(this.MiPrefabParaCraftear, posiu, Mira.collider.gameObject.transform.rotation);
+				Vector3 PosicionCraft = new Vector3(Mira.collider.gameObject.transform.position.x, Mira.collider.gameObject.transform.position.y + 0.1f, Mira.collider.gameObject.transform.position.z);
+				Instantiate(this.MiPrefabParaCraftear, PosicionCraft, Mira.collider.gameObject.transform.rotation);
 				ObjetosGenerales.CantidadPalos--;
 				CuadrosGenerales.CuadroNull = -4;
 			}

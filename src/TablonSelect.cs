@@ -41,11 +41,9 @@ public class TablonSelect : MonoBehaviour
         else
             Objeto.SetActive(false);
         GameObject player = GameObject.FindWithTag("Player");
-        float x = player.transform.position.x;
         // Drops appear one unit above the player's position so they do not spawn inside the
         // player's collider.
-        float y = player.transform.position.y + 1;
-        Vector3 vector = new Vector3(x, y, player.transform.position.z);
+        Vector3 MiPosicion = new Vector3(player.transform.position.x, player.transform.position.y + 1, player.transform.position.z);
         if (
             (Input.GetKeyDown(KeyCode.Q))
             && (ObjetoSeleccionado.CuadroSeleccionado.GetComponent<Image>().sprite == MiSprite)
@@ -57,7 +55,7 @@ public class TablonSelect : MonoBehaviour
             if (ObjetosGenerales.CantidadTablon == 1)
             {
                 ObjetosGenerales.CantidadTablon--;
-                Instantiate(MiPrefab, vector, player.transform.rotation);
+                Instantiate(MiPrefab, MiPosicion, player.transform.rotation);
                 // Dropping the last plank empties the slot by giving it the Null sprite.
                 ObjetoSeleccionado.CuadroSeleccionado.GetComponent<Image>().sprite = SpritesGenerales.Null;
                 CuadrosGenerales.CuadroNull = -4;
@@ -65,7 +63,7 @@ public class TablonSelect : MonoBehaviour
             if (ObjetosGenerales.CantidadTablon >= 2)
             {
                 ObjetosGenerales.CantidadTablon--;
-                Instantiate(MiPrefab, vector, player.transform.rotation);
+                Instantiate(MiPrefab, MiPosicion, player.transform.rotation);
                 CuadrosGenerales.CuadroNull = -4;
             }
         }
@@ -94,15 +92,12 @@ public class TablonSelect : MonoBehaviour
             && (Input.GetMouseButtonDown(1))
         )
         {
-            float x1 = mirar.collider.gameObject.transform.position.x;
             // Lifts the placed plank 0.1 above the target's origin so it sits on top instead of
             // inside it.
-            float y1 = mirar.collider.gameObject.transform.position.y + 0.1f;
-            Vector3 vector1 = mirar.collider.gameObject.transform.position;
-            Vector3 vector2 = new Vector3(x1, y1, vector1.z);
+            Vector3 PosicionCraft = new Vector3(mirar.collider.gameObject.transform.position.x, mirar.collider.gameObject.transform.position.y + 0.1f, mirar.collider.gameObject.transform.position.z);
             Instantiate(
                 MiPrefabParaCraftear,
-                vector2,
+                PosicionCraft,
                 mirar.collider.gameObject.transform.rotation
             );
             // Unlike a Q drop, placement does not clear the slot here; the check above clears it a
