@@ -24,7 +24,7 @@ public static class Escena
         // cells, the clock, the level and the pause panel.
         Text textoHP = Objeto("TextoHP").AddComponent<Text>();
         Image barraHP = Objeto("BarraHP").AddComponent<Image>();
-        inventario.b = Objeto("PanelInventario");
+        inventario.PanelInventario = Objeto("PanelInventario");
         inventario.PosInventario = Objeto("PosInventario", 0, 300, 0);
         GameObject[] cuadros = new GameObject[20];
         for (int n = -4; n <= 15; n++)
@@ -33,8 +33,8 @@ public static class Escena
             GameObject g = Objeto("Cuadro_" + n, 60 * n, 300, 0);
             Cuadro cuadro = g.AddComponent<Cuadro>();
             cuadro.NumeroCuadro = n;
-            cuadro.a = g.AddComponent<Image>();
-            cuadro.a.sprite = n == -4 ? sprites.SpriteHacha : n == -3 ? sprites.SpriteLanza : sprites.SpriteNull;
+            cuadro.MiImagen = g.AddComponent<Image>();
+            cuadro.MiImagen.sprite = n == -4 ? sprites.SpriteHacha : n == -3 ? sprites.SpriteLanza : sprites.SpriteNull;
             cuadro.SpriteNull = sprites.SpriteNull;
             cuadro.MiTexto = g.AddComponent<Text>();
             g.AddComponent<Button>().onClick.AddListener(cuadro.OnMouseDown);

@@ -13,7 +13,7 @@ using Random = UnityEngine.Random;
 public class Cuadro : MonoBehaviour
 {
     public int NumeroCuadro;
-    public Image a;
+    public Image MiImagen;
     public Sprite SpriteNull;
     public Text MiTexto;
     public GameObject MiFondo;
@@ -43,15 +43,15 @@ public class Cuadro : MonoBehaviour
         MiFondo = GameObject.Find( "Fondo_" + NumeroCuadro );
         // Moves the shared "first empty slot" cursor past this slot when the slot is full, so the
         // cursor walks slot by slot across frames.
-        if (CuadrosGenerales.CuadroNull == NumeroCuadro && a.sprite != SpriteNull)
+        if (CuadrosGenerales.CuadroNull == NumeroCuadro && MiImagen.sprite != SpriteNull)
         {
             CuadrosGenerales.CuadroNull += 1;
         }
-        if (CuadrosGenerales.CuadroNull == NumeroCuadro && a.sprite == SpriteNull)
+        if (CuadrosGenerales.CuadroNull == NumeroCuadro && MiImagen.sprite == SpriteNull)
         {
             CuadrosGenerales.CuadroNull = NumeroCuadro;
             CuadrosGenerales.SumarCuadros = false;
-            CuadrosGenerales.ObjetoNull = a;
+            CuadrosGenerales.ObjetoNull = MiImagen;
         }
         // SeguirMouse 0 means the slot is being dragged. It follows the cursor 20 px to the right
         // and cannot be clicked meanwhile.
@@ -81,9 +81,9 @@ public class Cuadro : MonoBehaviour
         // picking it up again.
         if (IntercanviarObjetos.CuadroInicial != SpriteNull && Tiempo >= TiempoTotal)
         {
-            SpriteAnterior = a.sprite;
-            a.sprite = IntercanviarObjetos.ObjetoInicial.GetComponent<Cuadro>().a.sprite;
-            IntercanviarObjetos.ObjetoInicial.GetComponent<Cuadro>().a.sprite = SpriteAnterior;
+            SpriteAnterior = MiImagen.sprite;
+            MiImagen.sprite = IntercanviarObjetos.ObjetoInicial.GetComponent<Cuadro>().MiImagen.sprite;
+            IntercanviarObjetos.ObjetoInicial.GetComponent<Cuadro>().MiImagen.sprite = SpriteAnterior;
             IntercanviarObjetos.ObjetoInicial.transform.position = IntercanviarObjetos.ObjetoInicial.GetComponent<Cuadro>().MiFondo.transform.position;
             IntercanviarObjetos.ObjetoInicial.GetComponent<Cuadro>().SeguirMouse = 1;
             IntercanviarObjetos.ObjetoInicial = null;
@@ -96,10 +96,10 @@ public class Cuadro : MonoBehaviour
         }
         // This runs after the swap block, but Tiempo has just been reset to 0, so the same click
         // cannot start a new pickup.
-        if (a.sprite != SpriteNull && IntercanviarObjetos.CuadroInicial == SpriteNull && Tiempo >= TiempoTotal)
+        if (MiImagen.sprite != SpriteNull && IntercanviarObjetos.CuadroInicial == SpriteNull && Tiempo >= TiempoTotal)
         {
             SeguirMouse = 0;
-            IntercanviarObjetos.CuadroInicial = a.sprite;
+            IntercanviarObjetos.CuadroInicial = MiImagen.sprite;
             IntercanviarObjetos.ObjetoInicial = gameObject;
             Tiempo = 0;
         }

@@ -13,7 +13,7 @@ public class CuadrosGenerales : MonoBehaviour
 {
     [NonSerialized]
     public static int CuadroNull = 1;
-    public int dd;
+    public int CopiaCuadroNull;
     [NonSerialized]
     public static Image ObjetoNull;
     [NonSerialized]
@@ -21,7 +21,7 @@ public class CuadrosGenerales : MonoBehaviour
 
     public CuadrosGenerales()
     {
-        this.dd = 1;
+        this.CopiaCuadroNull = 1;
     }
 
     public virtual void Start ()
@@ -39,6 +39,6 @@ public class CuadrosGenerales : MonoBehaviour
         }
         print( "Cuadro Seleccionado: " + CuadrosGenerales.CuadroNull );
         // Mirrors the static value into a field so it can be watched in the Inspector.
-        dd = CuadrosGenerales.CuadroNull;
+        CopiaCuadroNull = CuadrosGenerales.CuadroNull;
     }
 }

@@ -20,10 +20,10 @@ public class IntercanviarObjetos : MonoBehaviour
     public static Sprite CuadroFinal;
     [NonSerialized]
     public static GameObject ObjetoFinal;
-    public Sprite dd;
-    public GameObject ee;
-    public Sprite dd_Final;
-    public GameObject ee_Final;
+    public Sprite CopiaCuadroInicial;
+    public GameObject CopiaObjetoInicial;
+    public Sprite CopiaCuadroFinal;
+    public GameObject CopiaObjetoFinal;
     public GameObject ScriptGeneral;
 
     public virtual void Start ()
@@ -37,9 +37,9 @@ public class IntercanviarObjetos : MonoBehaviour
     public virtual void Update ()
     {
         // These fields only copy the statics for the Inspector. Changing them has no effect.
-        dd = CuadroInicial;
-        ee = ObjetoInicial;
-        dd_Final = CuadroFinal;
-        ee_Final = ObjetoFinal;
+        CopiaCuadroInicial = CuadroInicial;
+        CopiaObjetoInicial = ObjetoInicial;
+        CopiaCuadroFinal = CuadroFinal;
+        CopiaObjetoFinal = ObjetoFinal;
     }
 }

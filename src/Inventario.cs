@@ -13,7 +13,7 @@ using Random = UnityEngine.Random;
 [Serializable]
 public class Inventario : MonoBehaviour
 {
-    public GameObject b;
+    public GameObject PanelInventario;
     public GameObject PosInventario;
     public float Tiempo;
     [NonSerialized]
@@ -28,16 +28,16 @@ public class Inventario : MonoBehaviour
     public virtual void Start ()
     {
         ControlInventario = 1;
-        b.SetActive( true );
+        PanelInventario.SetActive( true );
     }
 
     public virtual void Update ()
     {
-        // Copies b's scale onto PosInventario one axis at a time. The three lines together equal a
+        // Copies PanelInventario's scale onto PosInventario one axis at a time. The three lines together equal a
         // full localScale copy.
-        PosInventario.transform.localScale = new Vector3( b.transform.localScale.x , PosInventario.transform.localScale.y , PosInventario.transform.localScale.z );
-        PosInventario.transform.localScale = new Vector3( PosInventario.transform.localScale.x , b.transform.localScale.y , PosInventario.transform.localScale.z );
-        PosInventario.transform.localScale = new Vector3( PosInventario.transform.localScale.x , PosInventario.transform.localScale.y , b.transform.localScale.z );
+        PosInventario.transform.localScale = new Vector3( PanelInventario.transform.localScale.x , PosInventario.transform.localScale.y , PosInventario.transform.localScale.z );
+        PosInventario.transform.localScale = new Vector3( PosInventario.transform.localScale.x , PanelInventario.transform.localScale.y , PosInventario.transform.localScale.z );
+        PosInventario.transform.localScale = new Vector3( PosInventario.transform.localScale.x , PosInventario.transform.localScale.y , PanelInventario.transform.localScale.z );
         if (Input.GetKeyDown( KeyCode.E ) || CrossPlatformInputManager.GetButtonDown( "Invertory" ))
         {
             // The first block sets Tiempo to 0, so the second block fails its cooldown check in
@@ -68,12 +68,12 @@ public class Inventario : MonoBehaviour
         }
         if (ControlInventario == 0)
         {
-            b.transform.position = new Vector3( b.transform.position.x , PosInventario.transform.position.y , b.transform.position.z );
+            PanelInventario.transform.position = new Vector3( PanelInventario.transform.position.x , PosInventario.transform.position.y , PanelInventario.transform.position.z );
         }
         if (ControlInventario == 1)
         {
             // A closed panel is hidden by moving it to y = 2000, not by deactivating it.
-            b.transform.position = new Vector3( b.transform.position.x , 2000 , b.transform.position.z );
+            PanelInventario.transform.position = new Vector3( PanelInventario.transform.position.x , 2000 , PanelInventario.transform.position.z );
         }
         // Starts at 0, so the first toggle is possible only after 2 s.
         Tiempo += 1 * Time.deltaTime;

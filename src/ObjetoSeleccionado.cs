@@ -14,7 +14,7 @@ public class ObjetoSeleccionado : MonoBehaviour
 {
     [System.NonSerialized]
     public static GameObject CuadroSeleccionado;
-    public GameObject dd;
+    public GameObject CopiaCuadroSeleccionado;
     public GameObject CuadroPrincipal_1;
     public GameObject CuadroPrincipal_2;
     public GameObject CuadroPrincipal_3;
@@ -31,7 +31,7 @@ public class ObjetoSeleccionado : MonoBehaviour
 
     public virtual void Update()
     {
-        dd = CuadroSeleccionado;
+        CopiaCuadroSeleccionado = CuadroSeleccionado;
         // Scrolling down (negative axis) moves to the next slot and scrolling up to the previous
         // one; zero does neither.
         if (!(Input.GetAxis("Mouse ScrollWheel") >= 0))
