@@ -4,8 +4,8 @@ using UnityStandardAssets.Utility;
 using Random = UnityEngine.Random;
 
 /// <summary>
-/// Shows this result object only while the grid holds Tablon in the three middle-column cells
-/// (1-indexed cells 2, 4 and 6 read as a row-major 3×3) and every other cell reads "Null".
+/// Shows this result object only while cells 2, 4 and 6 hold Tablon and every other cell reads
+/// "Null".
 /// </summary>
 [Serializable]
 public class CraftCuenco : MonoBehaviour

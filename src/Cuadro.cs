@@ -39,7 +39,7 @@ public class Cuadro : MonoBehaviour
     public virtual void Update ()
     {
         // Finds the slot's background by name every frame. If it is missing, MiFondo is null and
-        // line 373 throws.
+        // the snap-back below throws.
         MiFondo = GameObject.Find( "Fondo_" + NumeroCuadro );
         // Moves the shared "first empty slot" cursor past this slot when the slot is full, so the
         // cursor walks slot by slot across frames.
@@ -72,7 +72,7 @@ public class Cuadro : MonoBehaviour
             SeguirMouse = 1;
             transform.position = MiFondo.transform.position;
         }
-        Tiempo += 1 * Time.deltaTime;
+        Tiempo += Time.deltaTime;
     }
 
     public virtual void OnMouseDown ()

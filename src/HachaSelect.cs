@@ -57,12 +57,12 @@ public class HachaSelect : MonoBehaviour
 		Animation Anima = this.Hand.GetComponent<Animation>();
 		if (this.ActivarContador == 0)
 		{
-			this.Tiempo += 1 * Time.deltaTime;
+			this.Tiempo += Time.deltaTime;
 		}
 
 		// con == 1 marks a swing in progress. Raising it to 2 makes the hit fire once, 0.5 s into
 		// the swing.
-		if (!(this.Tiempo < this.TiempoAtaque) && this.con == 1)
+		if (this.Tiempo >= this.TiempoAtaque && this.con == 1)
 		{
 			this.con++;
 			this.Activar = 0;
@@ -75,14 +75,14 @@ public class HachaSelect : MonoBehaviour
 		}
 
 		// After more than 1 s, the timer stops and con resets, allowing the next click.
-		if (!(this.Tiempo <= this.TiempoTotal))
+		if (this.Tiempo > this.TiempoTotal)
 		{
 			this.ActivarContador = 1;
 			this.con = 0;
 		}
 
 		// A swing starts only when no earlier swing is still inside its 1 s window.
-		if (Input.GetMouseButtonDown(0) && !(this.Tiempo <= this.TiempoTotal) && ObjetoSeleccionado.CuadroSeleccionado.GetComponent<Image>().sprite == this.MiSprite && Player.CamaraOrvital == 0)
+		if (Input.GetMouseButtonDown(0) && this.Tiempo > this.TiempoTotal && ObjetoSeleccionado.CuadroSeleccionado.GetComponent<Image>().sprite == this.MiSprite && Player.CamaraOrvital == 0)
 		{
 			Anima.Play("Hacha");
 			this.ActivarContador = 0;

@@ -76,6 +76,6 @@ public class Inventario : MonoBehaviour
             PanelInventario.transform.position = new Vector3( PanelInventario.transform.position.x , 2000 , PanelInventario.transform.position.z );
         }
         // Starts at 0, so the first toggle is possible only after 2 s.
-        Tiempo += 1 * Time.deltaTime;
+        Tiempo += Time.deltaTime;
     }
 }

@@ -59,11 +59,11 @@ public class LanzaSelect : MonoBehaviour
 		Animation Anima = this.Hand.GetComponent<Animation>();
 		if (this.ActivarContador == 0)
 		{
-			this.Tiempo += 1 * Time.deltaTime;
+			this.Tiempo += Time.deltaTime;
 		}
 
 		// Fires Lanza exactly once per swing, 0.5 s after the click.
-		if (!(this.Tiempo < this.TiempoAtaque) && this.con == 1)
+		if (this.Tiempo >= this.TiempoAtaque && this.con == 1)
 		{
 			this.con++;
 			this.Activar = 0;
@@ -76,13 +76,13 @@ public class LanzaSelect : MonoBehaviour
 		}
 
 		// Past 1 s, the counter stops and con resets, so a new throw can begin.
-		if (!(this.Tiempo <= this.TiempoTotal))
+		if (this.Tiempo > this.TiempoTotal)
 		{
 			this.ActivarContador = 1;
 			this.con = 0;
 		}
 
-		if (Input.GetMouseButtonDown(0) && !(this.Tiempo <= this.TiempoTotal) && ObjetoSeleccionado.CuadroSeleccionado.GetComponent<Image>().sprite == this.MiSprite && Player.CamaraOrvital == 0)
+		if (Input.GetMouseButtonDown(0) && this.Tiempo > this.TiempoTotal && ObjetoSeleccionado.CuadroSeleccionado.GetComponent<Image>().sprite == this.MiSprite && Player.CamaraOrvital == 0)
 		{
 			Anima.Play("Hacha");
 			this.ActivarContador = 0;

@@ -34,9 +34,9 @@ public class ObjetoSeleccionado : MonoBehaviour
         CopiaCuadroSeleccionado = CuadroSeleccionado;
         // Scrolling down (negative axis) moves to the next slot and scrolling up to the previous
         // one; zero does neither.
-        if (!(Input.GetAxis("Mouse ScrollWheel") >= 0))
+        if (Input.GetAxis("Mouse ScrollWheel") < 0)
             CuadroPrincipal++;
-        if (!(Input.GetAxis("Mouse ScrollWheel") <= 0))
+        if (Input.GetAxis("Mouse ScrollWheel") > 0)
             CuadroPrincipal--;
         // Wraps around, so scrolling past 5 gives 1 and scrolling below 1 gives 5.
         if (CuadroPrincipal > 5)

@@ -56,11 +56,11 @@ public class PicoMaderaSelect : MonoBehaviour
 		Animation Anima = this.Hand.GetComponent<Animation>();
 		if (this.ActivarContador == 0)
 		{
-			this.Tiempo += 1 * Time.deltaTime;
+			this.Tiempo += Time.deltaTime;
 		}
 
 		// Triggers the hit check once per swing, 0.5 s in.
-		if (!(this.Tiempo < this.TiempoAtaque) && this.con == 1)
+		if (this.Tiempo >= this.TiempoAtaque && this.con == 1)
 		{
 			this.con++;
 			this.Activar = 0;
@@ -73,13 +73,13 @@ public class PicoMaderaSelect : MonoBehaviour
 		}
 
 		// After 1 s, the swing window closes and a new click is accepted.
-		if (!(this.Tiempo <= this.TiempoTotal))
+		if (this.Tiempo > this.TiempoTotal)
 		{
 			this.ActivarContador = 1;
 			this.con = 0;
 		}
 
-		if (Input.GetMouseButtonDown(0) && !(this.Tiempo <= this.TiempoTotal) && ObjetoSeleccionado.CuadroSeleccionado.GetComponent<Image>().sprite == this.MiSprite && Player.CamaraOrvital == 0)
+		if (Input.GetMouseButtonDown(0) && this.Tiempo > this.TiempoTotal && ObjetoSeleccionado.CuadroSeleccionado.GetComponent<Image>().sprite == this.MiSprite && Player.CamaraOrvital == 0)
 		{
 			Anima.Play("Hacha");
 			this.ActivarContador = 0;

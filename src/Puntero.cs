@@ -33,11 +33,11 @@ public class Puntero : MonoBehaviour
 		// toggle.
 		if (this.Interactuar == 1)
 		{
-			this.Tiempo += 1 * Time.deltaTime;
+			this.Tiempo += Time.deltaTime;
 		}
 
 		// Once 0.5 s has elapsed, clear the lock and restart the timer for the next toggle.
-		if (!(this.Tiempo < 0.5f))
+		if (this.Tiempo >= 0.5f)
 		{
 			this.Interactuar = 0;
 			this.Tiempo = 0;
