@@ -57,8 +57,7 @@ public class Cuadro : MonoBehaviour
         // and cannot be clicked meanwhile.
         if (SeguirMouse == 0)
         {
-            transform.position = new Vector3((Input.mousePosition.x + 20), transform.position.y, transform.position.z);
-            transform.position = new Vector3(transform.position.x, Input.mousePosition.y, transform.position.z);
+            transform.position = new Vector3(Input.mousePosition.x + 20, Input.mousePosition.y, transform.position.z);
             GetComponent<Button>().interactable = false;
         }
         else

@@ -33,11 +33,8 @@ public class Inventario : MonoBehaviour
 
     public virtual void Update ()
     {
-        // Copies PanelInventario's scale onto PosInventario one axis at a time. The three lines together equal a
-        // full localScale copy.
-        PosInventario.transform.localScale = new Vector3( PanelInventario.transform.localScale.x , PosInventario.transform.localScale.y , PosInventario.transform.localScale.z );
-        PosInventario.transform.localScale = new Vector3( PosInventario.transform.localScale.x , PanelInventario.transform.localScale.y , PosInventario.transform.localScale.z );
-        PosInventario.transform.localScale = new Vector3( PosInventario.transform.localScale.x , PosInventario.transform.localScale.y , PanelInventario.transform.localScale.z );
+        // Copies PanelInventario's scale onto PosInventario.
+        PosInventario.transform.localScale = PanelInventario.transform.localScale;
         if (Input.GetKeyDown( KeyCode.E ) || CrossPlatformInputManager.GetButtonDown( "Invertory" ))
         {
             // The first block sets Tiempo to 0, so the second block fails its cooldown check in

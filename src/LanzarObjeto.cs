@@ -32,9 +32,7 @@ public class LanzarObjeto : MonoBehaviour
         // size.
         if (otro.name == "DentroDelCofre" && gameObject.tag == "Bloque")
         {
-            transform.localScale = new Vector3( 0.12f , transform.localScale.y , transform.localScale.z );
-            transform.localScale = new Vector3( transform.localScale.x , 0.12f , transform.localScale.z );
-            transform.localScale = new Vector3( transform.localScale.x , transform.localScale.y , 0.12f );
+            transform.localScale = new Vector3( 0.12f , 0.12f , 0.12f );
         }
     }
 
@@ -50,9 +48,7 @@ public class LanzarObjeto : MonoBehaviour
         }
         if (otro.gameObject.name == "Cajon" && gameObject.tag == "Bloque")
         {
-            transform.localScale = new Vector3( 0.12f , transform.localScale.y , transform.localScale.z );
-            transform.localScale = new Vector3( transform.localScale.x , 0.12f , transform.localScale.z );
-            transform.localScale = new Vector3( transform.localScale.x , transform.localScale.y , 0.12f );
+            transform.localScale = new Vector3( 0.12f , 0.12f , 0.12f );
         }
     }
 }
