@@ -77,8 +77,4 @@ public class BarraAccion : MonoBehaviour
     {
         ObjetoSeleccionado.CuadroPrincipal = NumeroBarraAccion;
     }
-
-    public virtual void Main()
-    {
-    }
 }

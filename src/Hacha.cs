@@ -13,10 +13,6 @@ public class Hacha : MonoBehaviour
 {
     public Sprite MiSprite;
 
-    public Hacha()
-    {
-    }
-
     public virtual void Start()
     {
     }
@@ -27,9 +23,5 @@ public class Hacha : MonoBehaviour
         if (ObjetoSeleccionado.CuadroSeleccionado.GetComponent<Image>().sprite == MiSprite)
         {
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -115,8 +115,4 @@ public class HachaSelect : MonoBehaviour
 			Mira.transform.gameObject.GetComponent<Iron>().Muerto = true;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

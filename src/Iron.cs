@@ -74,8 +74,4 @@ public class Iron : MonoBehaviour
             }
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

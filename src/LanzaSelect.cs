@@ -115,8 +115,4 @@ public class LanzaSelect : MonoBehaviour
 			CuadrosGenerales.CuadroNull = -4;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

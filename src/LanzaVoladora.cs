@@ -49,8 +49,4 @@ public class LanzaVoladora : MonoBehaviour
             Muerto = true;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

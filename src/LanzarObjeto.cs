@@ -9,10 +9,6 @@ using Random = UnityEngine.Random;
 [Serializable]
 public class LanzarObjeto : MonoBehaviour
 {
-    public LanzarObjeto()
-    {
-    }
-
     public virtual void Start ()
     {
         // The "LanzarLanza(Clone)" spawn gets no push here.

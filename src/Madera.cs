@@ -70,8 +70,4 @@ public class Madera : MonoBehaviour
             }
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -74,8 +74,4 @@ public class MaderaSelect : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -70,8 +70,4 @@ public class ObjetoSeleccionado : MonoBehaviour
                 break;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

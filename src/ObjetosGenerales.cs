@@ -21,14 +21,6 @@ public class ObjetosGenerales : MonoBehaviour
     [System.NonSerialized]
     public static int CantidadPalos;
 
-    public ObjetosGenerales()
-    {
-    }
-
-    static ObjetosGenerales()
-    {
-    }
-
     public virtual void Start()
     {
     }
@@ -48,9 +40,5 @@ public class ObjetosGenerales : MonoBehaviour
             GetComponent<Cuadro>().MiTexto.text = string.Empty + CantidadTablon;
         if (GetComponent<Image>().sprite == SpritesGenerales.Palo)
             GetComponent<Cuadro>().MiTexto.text = string.Empty + CantidadPalos;
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -65,8 +65,4 @@ public class PaloSelect : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

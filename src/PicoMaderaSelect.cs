@@ -114,8 +114,4 @@ public class PicoMaderaSelect : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -243,8 +243,4 @@ public class Puntero : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -63,8 +63,4 @@ public class SpritesGenerales : MonoBehaviour
     public virtual void Update()
     {
     }
-
-    public virtual void Main()
-    {
-    }
 }

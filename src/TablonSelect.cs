@@ -18,10 +18,6 @@ public class TablonSelect : MonoBehaviour
     public GameObject MiPrefabParaCraftear;
     public GameObject Cam;
 
-    public TablonSelect()
-    {
-    }
-
     public virtual void Start()
     {
         // Read in Start rather than the constructor because SpritesGenerales fills its statics in
@@ -105,9 +101,5 @@ public class TablonSelect : MonoBehaviour
             ObjetosGenerales.CantidadTablon--;
             CuadrosGenerales.CuadroNull = -4;
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -75,8 +75,4 @@ public class Zombie : MonoBehaviour
         )
             Moviendome = 0;
     }
-
-    public virtual void Main()
-    {
-    }
 }
